@@ -143,6 +143,7 @@ namespace SELLETOR
             this.edt_qty.Name = "edt_qty";
             this.edt_qty.Size = new System.Drawing.Size(64, 19);
             this.edt_qty.TabIndex = 94;
+            this.edt_qty.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edt_qty_KeyDown);
             // 
             // btnSrh
             // 

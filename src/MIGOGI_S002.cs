@@ -111,7 +111,7 @@ namespace SELLETOR
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string strenc = SqlHelper.HttpPost("http://203.0.113.10/SAP2/packSap?PO_NO=" + PONO + "&PLNT=" + Login.Plant, "A=1");
+            string strenc = SqlHelper.HttpPost(Program.SAP2Url + "packSap?PO_NO=" + PONO + "&PLNT=" + Login.Plant, "A=1");
             System.Windows.Forms.MessageBox.Show(strenc);
 
         }

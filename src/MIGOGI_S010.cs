@@ -311,7 +311,7 @@ namespace SELLETOR
                 }
             }
 
-            String strRTN = SqlHelper.HttpPost("http://203.0.113.10/SAP2/plantOut?PO_NO=" + SUJUNO + "&PLNT=" + Login.Plant, "A=1");
+            String strRTN = SqlHelper.HttpPost(Program.SAP2Url + "plantOut?PO_NO=" + SUJUNO + "&PLNT=" + Login.Plant, "A=1");
 
             MessageBox.Show (strRTN);
 

@@ -140,8 +140,8 @@ namespace SELLETOR
 			if(edt_bcs.Text.ToString().Trim().Length > 12)
 			{
 				   
-				string p_url = "http://203.0.113.141/SAP2/SAP_SEARCH";
-				string strcont = "PLNT=" + Login.Plant + "&BCS=" + edt_bcs.Text + "&SLOC" + SLoc.Text ;
+				string p_url = Program.SAP2StockUrl + "SAP_SEARCH";
+				string strcont = "PLNT=" + Login.Plant + "&BCS=" + edt_bcs.Text + "&SLOC=" + SLoc.Text ;
 			
 			
 				string rtn = HttpPost(p_url,strcont);
@@ -175,7 +175,7 @@ namespace SELLETOR
 			{
 				// Here the parameters go in the query string and the POST body is empty. The other
 				// path sends them as the form body instead.
-				string p_url = "http://203.0.113.141/SAP2/SAP_PART_SEARCH?PLNT=" + Login.Plant + "&BCS=" + edt_bcs.Text + "&SLOC=" + SLoc.Text.Substring(0,4) ;
+				string p_url = Program.SAP2StockUrl + "SAP_PART_SEARCH?PLNT=" + Login.Plant + "&BCS=" + edt_bcs.Text + "&SLOC=" + SLoc.Text.Substring(0,4) ;
 			
 				string strcont = "";			
 			
@@ -524,7 +524,7 @@ namespace SELLETOR
 			lineRealStock frm = new lineRealStock();			
 			frm.edt_partcd.Text =		edt_partcd.Text;
 			frm.H_SLOC			=		edt_sloc.Text;
-			frm.MVTYPE = "IN";
+			frm.MVTYPE = "MV";
 			frm.ShowDialog();
 		}
 
