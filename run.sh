@@ -19,7 +19,7 @@ if ! runuser -u postgres -- $PG/pg_ctl -D "$PGDATA" status >/dev/null; then
     runuser -u postgres -- $PG/pg_ctl -D "$PGDATA" -l "$PGDATA/log" -w \
         -o "-p 54320 -k /tmp -c listen_addresses=127.0.0.1" start >/dev/null
 fi
-$PSQL -d postgres -c "DROP DATABASE IF EXISTS selletor" -c "CREATE DATABASE selletor"
+$PSQL -d postgres -c "DROP DATABASE IF EXISTS selletor WITH (FORCE)" -c "CREATE DATABASE selletor"
 $PSQL -d selletor -f db/schema.sql -f db/sample.sql
 
 for stub in SqlServer Sap2; do

@@ -234,6 +234,7 @@ namespace SELLETOR
                 strQry2 = " EXEC NEW_SP_PROC_PACK_CAR_ME2N_UP_01 '@PACKID' ";
                 strQry2 = strQry2.Replace("@PACKID", strPACKNO.Trim().Replace("'", "''"));
                 DataTable dtREC = SqlHelper.ExecuteDataTable(strQry2);
+                listBcs.Items.Clear();
 
                 if (dtREC.Rows.Count > 0)
                 {
@@ -304,7 +305,7 @@ namespace SELLETOR
 
             for (int i = 0; i <= cnt; i++)
             {
-                if (listBcs.Items[i].SubItems[3].ToString() != listBcs.Items[i].SubItems[4].ToString())
+                if (listBcs.Items[i].SubItems[3].Text != listBcs.Items[i].SubItems[4].Text)
                 {
                     MessageBox.Show("오더수량만큼 상차처리가 완료되지 않았읍니다...!!");
                     return;

@@ -285,6 +285,7 @@ static class SqlServerStandIn
     static string Text(object v)
     {
         if (v == DBNull.Value) return null;
+        if (v is DateOnly day) return day.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         if (v is DateTime d) return d.TimeOfDay == TimeSpan.Zero ? d.ToString("yyyy-MM-dd") : d.ToString("yyyy-MM-dd HH:mm:ss");
         return Convert.ToString(v, CultureInfo.InvariantCulture);
     }
