@@ -261,7 +261,7 @@ static class SqlServerStandIn
                 }
             }
         }
-        catch (Exception e) when (e is NpgsqlException || e is InvalidOperationException)
+        catch (Exception e) when (!(e is IOException))
         {
             Error(w, e.Message);
         }
