@@ -35,7 +35,7 @@ namespace SELLETOR.Tests
 
         static string Counted(string serial, string type = "IN")
         {
-            return Scalar("SELECT STOCKLOC_R_QTY FROM STOCKLOC_TBL WHERE STOCKLOC_MVTYPE = '" + type + "' AND STOCKLOC_BCS = '1000P-1002026120100" + serial + "'");
+            return Scalar("SELECT STOCKLOC_R_QTY FROM STOCKLOC_TBL WHERE STOCKLOC_MVTYPE = @P0 AND STOCKLOC_BCS = @P1", type, "1000P-1002026120100" + serial);
         }
 
         [Fact]

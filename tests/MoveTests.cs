@@ -77,7 +77,7 @@ namespace SELLETOR.Tests
 
         static string Stock(string sloc, string line)
         {
-            System.Data.DataTable r = Query("SELECT TBSLOC_BAR_RET_QTY FROM TBSLOC_TBL WHERE TBSLOC_BCS = '1000P-100202612010001' AND TBSLOC_SLOC = '" + sloc + "' AND TBSLOC_LINENO = '" + line + "'");
+            System.Data.DataTable r = Query("SELECT TBSLOC_BAR_RET_QTY FROM TBSLOC_TBL WHERE TBSLOC_BCS = '1000P-100202612010001' AND TBSLOC_SLOC = @P0 AND TBSLOC_LINENO = @P1", sloc, line);
             return r.Rows.Count == 0 ? "none" : r.Rows[0][0].ToString();
         }
 

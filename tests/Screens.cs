@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -105,14 +106,19 @@ namespace SELLETOR.Tests
             foreach (Form f in Application.OpenForms) yield return f;
         }
 
-        protected static DataTable Query(string sql)
+        /// <summary>
+        /// Runs SQL whose values are given as @P0, @P1, ... parameters.
+        /// </summary>
+        protected static DataTable Query(string sql, params string[] values)
         {
-            return SqlHelper.ExecuteDataTable(sql);
+            var parameters = new SqlParameter[values.Length];
+            for (int i = 0; i < values.Length; i++) parameters[i] = new SqlParameter("@P" + i, values[i]);
+            return SqlHelper.ExecuteDataTableSP(sql, parameters);
         }
 
-        protected static string Scalar(string sql)
+        protected static string Scalar(string sql, params string[] values)
         {
-            return Query(sql).Rows[0][0].ToString();
+            return Query(sql, values).Rows[0][0].ToString();
         }
     }
 }

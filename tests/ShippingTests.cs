@@ -53,7 +53,7 @@ namespace SELLETOR.Tests
             Assert.Equal(new[] { "배치처리가 성공했습니다...!!!" }, Messages(() => Click(f, "button2")));
             string today = Scalar("SELECT to_char(current_date, 'YYYYMMDD')");
             Assert.Equal("00010:20:" + today + ",00020:15:" + today, Scalar("SELECT string_agg(ME2N_PO_SEQ || ':' || ME2N_GI_QTY || ':' || ME2N_GI_DT, ',' ORDER BY ME2N_PO_SEQ) FROM ME2N_TBL"));
-            Assert.Equal("3", Scalar("SELECT COUNT(*) FROM T_PACK_TBL WHERE T_PACK_IN_DT = '" + today + "' AND T_PACK_MOVTCD = '351'"));
+            Assert.Equal("3", Scalar("SELECT COUNT(*) FROM T_PACK_TBL WHERE T_PACK_IN_DT = @P0 AND T_PACK_MOVTCD = '351'", today));
 
             Assert.Equal(new[] { "처리할 포장내역이 없습니다." }, Messages(() => Click(f, "button2")));
         }
