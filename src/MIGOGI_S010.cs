@@ -18,6 +18,7 @@ namespace SELLETOR
 		private System.Windows.Forms.TextBox remark1;
 		private System.Windows.Forms.TextBox remark2;
 		private System.Windows.Forms.ListView listBcs;
+		private System.Windows.Forms.ColumnHeader columnHeader1;
 		private System.Windows.Forms.ColumnHeader columnHeader2;
 		private System.Windows.Forms.ColumnHeader columnHeader3;
 		private System.Windows.Forms.ColumnHeader columnHeader4;
@@ -66,6 +67,7 @@ namespace SELLETOR
             this.remark1 = new System.Windows.Forms.TextBox();
             this.remark2 = new System.Windows.Forms.TextBox();
             this.listBcs = new System.Windows.Forms.ListView();
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
@@ -107,6 +109,7 @@ namespace SELLETOR
             // 
             // listBcs
             // 
+            this.listBcs.Columns.Add(this.columnHeader1);
             this.listBcs.Columns.Add(this.columnHeader5);
             this.listBcs.Columns.Add(this.columnHeader2);
             this.listBcs.Columns.Add(this.columnHeader3);
@@ -118,6 +121,11 @@ namespace SELLETOR
             this.listBcs.Size = new System.Drawing.Size(227, 160);
             this.listBcs.TabIndex = 33;
             this.listBcs.View = System.Windows.Forms.View.Details;
+            // 
+            // columnHeader1
+            // 
+            this.columnHeader1.Text = "ColumnHeader";
+            this.columnHeader1.Width = 0;
             // 
             // columnHeader5
             // 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -75,6 +77,18 @@ namespace SELLETOR.Tests
             Assert.Contains(new[] { "10", "BRK-100", "20", "20" }, new[] { Row(list, 0), Row(list, 1) });
             Assert.Contains(new[] { "20", "HSG-200", "15", "0" }, new[] { Row(list, 0), Row(list, 1) });
             Assert.Equal("Y", Scalar("SELECT T_PACK_CAR_CK FROM T_PACK_TBL WHERE T_PACK_ID = '45000000010001'"));
+        }
+
+        [Fact]
+        public void LoadingListShowsOrderedAndLoadedQuantitiesUnderTheirHeaders()
+        {
+            Form f = Load(Open("MIGOGI_S010"), "B45000000010002");
+            Messages(() => Enter(f, "pack_no"));
+            ListView list = Get<ListView>(f, "listBcs");
+            var column = new Dictionary<string, int>();
+            foreach (ColumnHeader header in list.Columns) column[header.Text] = list.Columns.IndexOf(header);
+            ListViewItem line20 = list.Items.Cast<ListViewItem>().Single(item => item.SubItems[column["순번"]].Text == "20");
+            Assert.Equal(("15", "10"), (line20.SubItems[column["오더"]].Text, line20.SubItems[column["상차"]].Text));
         }
 
         [Fact]
