@@ -654,6 +654,31 @@ namespace SELLETOR
 
         private void btnSrh_Click(object sender, System.EventArgs e)
         {
+            string cmd01 = " EXEC SP_PROC_NEW_STOCK_JEONG_SEL_MVTYPE_01 @I_PLANT, @I_SLOC, @I_PARTCD, @I_MVTYPE ";
+
+            SqlParameter[] para = new SqlParameter[]
+            {
+                new SqlParameter("@I_PLANT", Login.Plant),
+                new SqlParameter("@I_SLOC", H_SLOC),
+                new SqlParameter("@I_PARTCD", edt_partcd.Text),
+                new SqlParameter("@I_MVTYPE", MVTYPE)
+            };
+
+            DataTable dt = SqlHelper.ExecuteDataTableSP(cmd01, para);
+
+            listBcs.Items.Clear();
+
+            foreach (DataRow row in dt.Rows)
+            {
+                ListViewItem item = new ListViewItem();
+                item.Text = "";
+                item.SubItems.Add(row["STOCKLOC_BCS"].ToString());
+                item.SubItems.Add(row["STOCKLOC_LINE"].ToString());
+                item.SubItems.Add(row["STOCKLOC_LOT"].ToString());
+                item.SubItems.Add(row["STOCKLOC_C_QTY"].ToString());
+                item.SubItems.Add(row["STOCKLOC_R_QTY"].ToString());
+                listBcs.Items.Add(item);
+            }
         }
 
         /// <summary>

@@ -188,6 +188,18 @@ namespace SELLETOR.Tests
         }
 
         [Fact]
+        public void LineCountSearchListsThePartsCountLines()
+        {
+            lineRealStock f = LineCount();
+            Click(f, "btnSrh");
+            Click(f, "btnSrh");
+            ListView list = Get<ListView>(f, "listBcs");
+            var cells = new ArrayList();
+            foreach (ListViewItem.ListViewSubItem cell in ((ListViewItem)Assert.Single(list.Items)).SubItems) cells.Add(cell.Text);
+            Assert.Equal(new object[] { "", "1000P-100202612010003", "M01", "20261201", "20", "0" }, cells.ToArray());
+        }
+
+        [Fact]
         public void LineCountSaveResetsTheScan()
         {
             lineRealStock f = LineCount();
