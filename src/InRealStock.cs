@@ -346,6 +346,7 @@ namespace SELLETOR
             srh.edt_b_qty.Text = edt_i_inqty.Text;
 
             srh.ShowDialog();
+            srh.Dispose();
             stock_search();
         }      
     }

@@ -268,6 +268,7 @@ namespace SELLETOR
                 string bcs = ModuleSet.getSelValue(listBcs, 5);
                 MatInSrhDetailBCS f_s002_s = new MatInSrhDetailBCS(bcs);
                 f_s002_s.ShowDialog();
+                f_s002_s.Dispose();
             }
         }
         public void  srh()

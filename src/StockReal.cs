@@ -490,6 +490,7 @@ namespace SELLETOR
 			frm.H_SLOC			=		edt_sloc.Text;
 			frm.MVTYPE = "IN";
 			frm.ShowDialog();
+			frm.Dispose();
 			// The lookup runs again after the dialog closes, so the figures reflect what was just
 			// counted.
 			srh();
@@ -526,6 +527,7 @@ namespace SELLETOR
 			frm.H_SLOC			=		edt_sloc.Text;
 			frm.MVTYPE = "MV";
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 
 		protected override void Dispose( bool disposing )

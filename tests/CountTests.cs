@@ -126,6 +126,7 @@ namespace SELLETOR.Tests
             Messages(() => Click(f, "btnSrh"), d => opened = opened ?? d as srhRealStock);
             Assert.Equal(("P-100", "1110", "IN"), (opened.edt_partcd.Text, opened.H_SLOC, opened.MVTYPE));
             Assert.Equal("28", f.edt_i_inqty.Text);
+            Assert.True(opened.IsDisposed);
         }
 
         [Fact]

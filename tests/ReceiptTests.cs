@@ -59,8 +59,10 @@ namespace SELLETOR.Tests
             Form f = Open("MatInSrhDetail", "P-100", "브라켓");
             Get<ListView>(f, "listBcs").Items[0].Selected = true;
             string shown = null;
-            Messages(() => Click(f, "btnSubForm"), d => shown = shown ?? Rows(Get<ListView>(d, "listBcs")));
+            Form detail = null;
+            Messages(() => Click(f, "btnSubForm"), d => { detail = d; shown = shown ?? Rows(Get<ListView>(d, "listBcs")); });
             Assert.Equal("2026-12-01|20261201|50|대한부품", shown);
+            Assert.True(detail.IsDisposed);
         }
     }
 }

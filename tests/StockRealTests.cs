@@ -81,6 +81,7 @@ namespace SELLETOR.Tests
             InRealStock opened = null;
             Messages(() => Click(f, "btn_In"), d => opened = opened ?? d as InRealStock);
             Assert.Equal(("P-100", "1110", "IN", "인지"), (opened.edt_partcd.Text, opened.H_SLOC, opened.MVTYPE, opened.FACT));
+            Assert.True(opened.IsDisposed);
         }
 
         [Fact]
@@ -107,6 +108,7 @@ namespace SELLETOR.Tests
             lineRealStock opened = null;
             Messages(() => Click(f, "btn_mv"), d => opened = opened ?? d as lineRealStock);
             Assert.Equal(("P-100", "2000", "MV"), (opened.edt_partcd.Text, opened.H_SLOC, opened.MVTYPE));
+            Assert.True(opened.IsDisposed);
 
             f = Scan("A100020261201000100050P-100");
             Messages(() => Enter(f, "edt_bcs"));
