@@ -666,19 +666,7 @@ namespace SELLETOR
 
             DataTable dt = SqlHelper.ExecuteDataTableSP(cmd01, para);
 
-            listBcs.Items.Clear();
-
-            foreach (DataRow row in dt.Rows)
-            {
-                ListViewItem item = new ListViewItem();
-                item.Text = "";
-                item.SubItems.Add(row["STOCKLOC_BCS"].ToString());
-                item.SubItems.Add(row["STOCKLOC_LINE"].ToString());
-                item.SubItems.Add(row["STOCKLOC_LOT"].ToString());
-                item.SubItems.Add(row["STOCKLOC_C_QTY"].ToString());
-                item.SubItems.Add(row["STOCKLOC_R_QTY"].ToString());
-                listBcs.Items.Add(item);
-            }
+            srhRealStock.STOCK_List(listBcs, dt);
         }
 
         /// <summary>

@@ -36,6 +36,15 @@ namespace SELLETOR
 
             DataTable dt = SqlHelper.ExecuteDataTable(strSQL);
 
+            STOCK_List(listBcs, dt);
+        }
+
+        /// <summary>
+        /// Lists the count lines of SP_PROC_NEW_STOCK_JEONG_SEL_MVTYPE_01 after a zero-width blank column.
+        /// lineRealStock's 조회 fills its list here too.
+        /// </summary>
+        internal static void STOCK_List(ListView listBcs, DataTable dt)
+        {
             listBcs.Items.Clear();
 
             foreach (DataRow row in dt.Rows)
