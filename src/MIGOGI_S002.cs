@@ -111,6 +111,12 @@ namespace SELLETOR
 
         private void button1_Click(object sender, EventArgs e)
         {
+            // Load sets CHECK to YES only when every order line is packed and no regular count is open.
+            if (CHECK != "YES")
+            {
+                MessageBox.Show("전기or배치처리불가");
+                return;
+            }
             string strenc = SqlHelper.HttpPost(Program.SAP2Url + "packSap?PO_NO=" + PONO + "&PLNT=" + Login.Plant, "A=1");
             System.Windows.Forms.MessageBox.Show(strenc);
 
@@ -118,7 +124,11 @@ namespace SELLETOR
 
         private void button2_Click(object sender, EventArgs e)
         {
-   
+            if (CHECK != "YES")
+            {
+                MessageBox.Show("전기or배치처리불가");
+                return;
+            }
             string sindt = "";
             string spo = "";
             string principal = "";

@@ -40,6 +40,8 @@ namespace SELLETOR.Tests
         [Fact]
         public void PostSendsTheOrderToSap2AndShowsTheAnswer()
         {
+            Assert.Equal(new[] { "전기or배치처리불가" }, Messages(() => Click(Open("MIGOGI_S002", "4500000001"), "button1")));
+            Query("UPDATE ME2N_TBL SET ME2N_PACK_QTY = 15 WHERE ME2N_PO_SEQ = '00020'");
             Form f = Open("MIGOGI_S002", "4500000001");
             Assert.Equal(new[] { "packSap 전송완료: 오더 4500000001, 플랜트 1000" }, Messages(() => Click(f, "button1")));
         }
@@ -47,6 +49,8 @@ namespace SELLETOR.Tests
         [Fact]
         public void BatchIssuesThePackedLinesOnceEveryBoxIsClosed()
         {
+            Assert.Equal(new[] { "전기or배치처리불가" }, Messages(() => Click(Open("MIGOGI_S002", "4500000001"), "button2")));
+            Query("UPDATE ME2N_TBL SET ME2N_PACK_QTY = 15 WHERE ME2N_PO_SEQ = '00020'");
             Form f = Open("MIGOGI_S002", "4500000001");
             Assert.Equal(new[] { "마감되지 않은 BOX가존재합니다.!!" }, Messages(() => Click(f, "button2")));
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM ME2N_TBL WHERE ME2N_GI_QTY IS NOT NULL"));
