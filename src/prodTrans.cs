@@ -152,8 +152,12 @@ namespace SELLETOR
                         remark4.Text = "";
                         MessageBox.Show("바코드정보가 없읍니다...!!");
                     }
-                    // More than one location line means the worker must pick which one the
-                    // transfer comes from.
+                    // A single location line is the source; more than one means the worker must
+                    // pick which one the transfer comes from.
+                    if (i == 1)
+                    {
+                        S_LINE.SelectedIndex = 0;
+                    }
                     if (i > 1)
                     {
                         MessageBox.Show("작업LINE을 선택하세요...!!");
@@ -178,6 +182,17 @@ namespace SELLETOR
 
         private void button3_Click(object sender, EventArgs e)
         {
+            if (S_LINE.SelectedIndex < 0 || T_LINE.SelectedIndex < 0)
+            {
+                MessageBox.Show("작업LINE을 선택하세요...!!");
+                return;
+            }
+            int v_qty;
+            if (!int.TryParse(edt_pqty.Text, out v_qty))
+            {
+                MessageBox.Show("이동수량이 잘못되었습니다.");
+                return;
+            }
             // The offsets 0/4, 5/6 and 12 hold only while the location code is four characters; a
             // shorter or longer code shifts every field.
             string v_tbsloc_sloc = S_LINE.Text.Substring(0, 4).Trim();
@@ -185,8 +200,8 @@ namespace SELLETOR
             string v_org_qty = S_LINE.Text.Substring(12, S_LINE.Text.Length - 12).Trim();
            
             // The entered quantity may not exceed the remaining quantity of the selected location
-            // line; both sides must parse as integers.
-            if (Convert.ToInt32(edt_pqty.Text) > Convert.ToInt32(v_org_qty))
+            // line.
+            if (v_qty > Convert.ToInt32(v_org_qty))
             {
                 MessageBox.Show("바코드수량을 초과했습니다.");   
             }

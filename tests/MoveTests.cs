@@ -67,7 +67,6 @@ namespace SELLETOR.Tests
         {
             Form f = Scanned("A100020261201000100050P-100");
             Messages(() => Enter(f, "dep_no"));
-            Get<ComboBox>(f, "S_LINE").SelectedIndex = 0;
             Get<ComboBox>(f, "S_SLOC").SelectedIndex = 2;
             Get<ComboBox>(f, "T_GROUP").SelectedIndex = Get<ComboBox>(f, "T_GROUP").Items.IndexOf("B01");
             Get<ComboBox>(f, "T_LINE").SelectedIndex = 0;
@@ -94,9 +93,12 @@ namespace SELLETOR.Tests
         {
             Form f = ReadyToMove("60");
             Assert.Equal(new[] { "바코드수량을 초과했습니다." }, Messages(() => Click(f, "button3")));
+            Type(f, "edt_pqty", "");
+            Assert.Equal(new[] { "이동수량이 잘못되었습니다." }, Messages(() => Click(f, "button3")));
             Type(f, "edt_pqty", "0");
             Assert.Equal(new[] { "이동수량이 잘못되었습니다." }, Messages(() => Click(f, "button3")));
             Get<ComboBox>(f, "S_SLOC").SelectedIndex = 0;
+            Assert.Equal(new[] { "작업LINE을 선택하세요...!!" }, Messages(() => Click(f, "button3")));
             Get<ComboBox>(f, "T_GROUP").SelectedIndex = 0;
             Get<ComboBox>(f, "T_LINE").SelectedIndex = 0;
             Type(f, "edt_pqty", "10");
