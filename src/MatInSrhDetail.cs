@@ -275,15 +275,14 @@ namespace SELLETOR
         {
             string sql = " EXEC [NEW_SP_MOBILE_MIGOIN_S02] @IPADDR, @PARTCD ";
 
-            // The helper returns null on any failure, so a failed query throws here at dt.Rows
-            // before the list is cleared.
+            // The helper returns null on any failure; the list is then left empty.
             DataTable dt = SqlHelper.ExecuteDataTableSP(sql,
                 new SqlParameter("@IPADDR", "'"),
                 new SqlParameter("@PARTCD", this.partcd.Text));
 
             listBcs.Items.Clear();
 
-            if (dt.Rows.Count > 0)
+            if (dt != null && dt.Rows.Count > 0)
             {
                 foreach (DataRow dr in dt.Rows)
                 {

@@ -32,7 +32,7 @@ namespace SELLETOR
         public static void Configure()
         {
             KeyValueConfigurationCollection set = ConfigurationManager.OpenExeConfiguration(typeof(Program).Assembly.Location).AppSettings.Settings;
-            SqlHelper.SetConnStr(set["ServerIP"].Value, "", "", "");
+            SqlHelper.SetConnStr(set["ServerIP"].Value, set["DbName"].Value, set["DbUserId"].Value, set["DbPassword"].Value);
             Login.Plant = set["Plant"].Value;
             Login.LoginId = set["LoginId"].Value;
             Login.LoginName = set["LoginName"].Value;

@@ -15,13 +15,11 @@ namespace SELLETOR
 
         public static void SetConnStr(string ServerIP, string DbName, string DbUserId, string DbPassword)
         {
-            // Only the server address is used; the database name, user and password arguments are
-            // ignored, so every connection goes to the same database and login.
-            connStr = "Data Source="+ServerIP+"; Initial Catalog=KK;User ID=sa;Password=<password>";
+            connStr = "Data Source="+ServerIP+"; Initial Catalog="+DbName+";User ID="+DbUserId+";Password="+DbPassword;
         }
 
         /// <summary>
-        /// Any failure, including a failed Open, is swallowed, so the caller cannot tell whether
+        /// Any failure, including a failed Open, goes on to the caller, so it can tell whether
         /// the statement ran.
         /// </summary>
         public static void ExecuteNonQuery(string sql)
@@ -41,6 +39,7 @@ namespace SELLETOR
                 }
                 catch
                 {
+                    throw;
                 }
             }
         }

@@ -29,6 +29,22 @@ namespace SELLETOR.Tests
         }
 
         [Fact]
+        public void ADatabaseFailureLeavesTheReceiptsEmpty()
+        {
+            SqlHelper.SetConnStr("127.0.0.1,1", "KK", "sa", "");
+            Form f = null;
+            Messages(() => { f = Open("MatInSrhDetail", "P-100", "브라켓"); Application.DoEvents(); });
+            Assert.True(f.Visible);
+            Assert.Empty(Get<ListView>(f, "listBcs").Items);
+        }
+
+        [Fact]
+        public void AFailedStatementReachesTheCaller()
+        {
+            Assert.ThrowsAny<System.Data.SqlClient.SqlException>(() => SqlHelper.ExecuteNonQuery("DELETE FROM NO_SUCH_TBL"));
+        }
+
+        [Fact]
         public void CancelAllRemovesTheReceiptsAndTheirStockOrSaysThereIsNone()
         {
             Form f = Open("MatInSrhDetail", "P-100", "브라켓");
