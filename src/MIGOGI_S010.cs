@@ -311,6 +311,13 @@ namespace SELLETOR
         {
             int cnt = listBcs.Items.Count - 1;
 
+            // Nothing scanned yet leaves no order to post.
+            if (cnt < 0)
+            {
+                MessageBox.Show("오더수량만큼 상차처리가 완료되지 않았읍니다...!!");
+                return;
+            }
+
             for (int i = 0; i <= cnt; i++)
             {
                 if (listBcs.Items[i].SubItems[3].Text != listBcs.Items[i].SubItems[4].Text)

@@ -230,11 +230,12 @@ namespace SELLETOR
 
 			if(dt.Rows.Count > 0)
 			{
-				// When ST_CK is "N", no fields are filled. The screen and h_type keep the values
-				// from the previous scan.
+				// When ST_CK is "N", no fields are filled and the screen keeps the previous scan,
+				// but h_type turns "N" so the counting dialogs do not open for that earlier part.
 				if(dt.Rows[0]["ST_CK"].ToString().Trim() == "N")
 				{
 					MessageBox.Show("정규 재고 조사로 생성되지 않은 품목입니다.!!.");
+					h_type = "N";
 				}
 				else
 				{
