@@ -207,7 +207,7 @@ namespace SELLETOR
             this.Controls.Add(this.edt_partcd);
             this.Name = "InRealStock";
             this.Text = "창고실사";
-            this.Load += new System.EventHandler(this.MatIn_Load);
+            this.Load += new System.EventHandler(this.InRealStock_Load);
             this.ResumeLayout(false);
 
         }

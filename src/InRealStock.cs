@@ -21,7 +21,7 @@ namespace SELLETOR
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private void MatIn_Load(object sender, EventArgs e)
+        private void InRealStock_Load(object sender, EventArgs e)
         {
 
             sel_type.Text = "자동처리";

@@ -271,7 +271,7 @@ namespace SELLETOR
             this.Controls.Add(this.edt_partcd);
             this.Name = "lineRealStock";
             this.Text = "창고실사";
-            this.Load += new System.EventHandler(this.MatIn_Load);
+            this.Load += new System.EventHandler(this.lineRealStock_Load);
             this.ResumeLayout(false);
 
 		}
@@ -301,7 +301,7 @@ namespace SELLETOR
 
 		#region Form Events
 
-        private void MatIn_Load(object sender, System.EventArgs e)
+        private void lineRealStock_Load(object sender, System.EventArgs e)
         {
             // Scanning starts in automatic mode, so each valid scan is saved straight away.
             sel_type.Text = "자동처리";

@@ -131,7 +131,7 @@ namespace SELLETOR
             this.btnSrh.Size = new System.Drawing.Size(39, 20);
             this.btnSrh.TabIndex = 35;
             this.btnSrh.Text = "조회";
-            this.btnSrh.Click += new System.EventHandler(this.button1_Click);
+            this.btnSrh.Click += new System.EventHandler(this.btnSrh_Click);
             //
             // Msg1
             //
@@ -229,7 +229,7 @@ namespace SELLETOR
             this.Controls.Add(this.Msg1);
             this.Name = "MatInSrhDetail";
             this.Text = "입고내역-상세";
-            this.Load += new System.EventHandler(this.MIGOGI_S002_Load);
+            this.Load += new System.EventHandler(this.MatInSrhDetail_Load);
             this.ResumeLayout(false);
         }
         #endregion
@@ -251,7 +251,7 @@ namespace SELLETOR
         /// The list is filled as soon as the form loads, so it opens already showing the part's
         /// receipts.
         /// </summary>
-        private void MIGOGI_S002_Load(object sender, System.EventArgs e)
+        private void MatInSrhDetail_Load(object sender, System.EventArgs e)
         {
             srh();
         }
@@ -303,7 +303,7 @@ namespace SELLETOR
                 }
             }
         }
-        private void button1_Click(object sender, System.EventArgs e)
+        private void btnSrh_Click(object sender, System.EventArgs e)
         {
             srh();
         }

@@ -78,7 +78,7 @@ namespace SELLETOR
 			InitializeComponent();
 		}
 
-		private void MatIn_Load(object sender, System.EventArgs e)
+		private void StockReal_Load(object sender, System.EventArgs e)
 		{
 			string cmd01 = " EXEC NEW_SP_SLOC01_S04 @PLNTCD ";
 
@@ -106,7 +106,7 @@ namespace SELLETOR
 		}
 
 
-		private void InDate_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void edt_bcs_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 
 			if(e.KeyCode == Keys.Enter)
@@ -670,7 +670,7 @@ namespace SELLETOR
 			this.edt_bcs.Name = "edt_bcs";
 			this.edt_bcs.Size = new System.Drawing.Size(143, 19);
 			this.edt_bcs.TabIndex = 0;
-			this.edt_bcs.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InDate_KeyDown);
+			this.edt_bcs.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edt_bcs_KeyDown);
 			// 
 			// edt_partnm
 			// 
@@ -1047,7 +1047,7 @@ namespace SELLETOR
 			this.Controls.Add(this.edt_partcd);
 			this.Name = "StockReal";
 			this.Text = "RealStock";
-			this.Load += new System.EventHandler(this.MatIn_Load);
+			this.Load += new System.EventHandler(this.StockReal_Load);
 			this.ResumeLayout(false);
 
 		}

@@ -44,7 +44,7 @@ namespace SELLETOR
             InitializeComponent();
         }
 
-        private void MatIn_Load(object sender, System.EventArgs e)
+        private void prodTrans_Load(object sender, System.EventArgs e)
         {
             // The B_ fields are read from this same instance after DECODER, so it must exist
             // before the first scan.
@@ -533,7 +533,7 @@ namespace SELLETOR
             this.Controls.Add(this.dep_no);
             this.Name = "prodTrans";
             this.Text = "이동관리";
-            this.Load += new System.EventHandler(this.MatIn_Load);
+            this.Load += new System.EventHandler(this.prodTrans_Load);
             this.ResumeLayout(false);
 
         }
