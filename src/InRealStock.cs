@@ -138,8 +138,8 @@ namespace SELLETOR
                 BARCODE.BARCODE_MAKE barcode = new BARCODE.BARCODE_MAKE();
                 string bcs = edt_bcs.Text;
 
-                barcode.DECODER(bcs, out string DATE, out string BRES);
-                if (BRES == "Y")
+                barcode.DECODER(bcs, out string B_TYPE, out string SUCCESS_YN);
+                if (SUCCESS_YN == "Y")
                 {
                     edt_qty.Text = barcode.B_QTY.ToString();
                     edt_qty.SelectAll();
@@ -227,8 +227,8 @@ namespace SELLETOR
                 BARCODE.BARCODE_MAKE barcode = new BARCODE.BARCODE_MAKE();
                 string bcs = edt_bcs.Text;
 
-                barcode.DECODER(bcs, out string DATE, out string BRES);
-                if (BRES == "Y")
+                barcode.DECODER(bcs, out string B_TYPE, out string SUCCESS_YN);
+                if (SUCCESS_YN == "Y")
                 {
                     string BCS;
 
@@ -307,8 +307,8 @@ namespace SELLETOR
                     BARCODE.BARCODE_MAKE barcode = new BARCODE.BARCODE_MAKE();
                     string bcs = edt_bcs.Text;
 
-                    barcode.DECODER(bcs, out string DATE, out string BRES);
-                    if (BRES == "Y")
+                    barcode.DECODER(bcs, out string B_TYPE, out string SUCCESS_YN);
+                    if (SUCCESS_YN == "Y")
                     {
                         string BCS;
 

@@ -349,17 +349,17 @@ namespace SELLETOR
             // selected text is what gets saved as the line.
             S_LINE.SelectedIndex = 0;
 
-		    string sales_line;
+		    string str_bcs;
 		    BARCODE.CHECK_LINE  LINE =new BARCODE.CHECK_LINE();
             // DE_LINE turns the part code into the value passed as the procedure's @I_BCS
             // argument.
-            LINE.DE_LINE(edt_partcd.Text,out sales_line);
+            LINE.DE_LINE(edt_partcd.Text,out str_bcs);
 
 
             SQLSTR = " EXEC SP_PROC_NEW_STOCK_JEONG_SEL_02   '@I_PLANT' , '@I_SLOC' , '@I_BCS'   ";
             SQLSTR = SQLSTR.Replace("@I_PLANT", SqlText(Login.Plant));
             SQLSTR = SQLSTR.Replace("@I_SLOC", SqlText(H_SLOC));
-            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(sales_line));
+            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(str_bcs));
 
 		    DataTable dt = SqlHelper.ExecuteDataTable(SQLSTR);
             if (dt.Rows.Count>0)
@@ -402,14 +402,14 @@ namespace SELLETOR
 
         private void stock_search()
         {
-            string result, sales_line;
+            string result, str_bcs;
             BARCODE.CHECK_LINE LINE = new BARCODE.CHECK_LINE();
-            LINE.DE_LINE(edt_partcd.Text, out sales_line);
+            LINE.DE_LINE(edt_partcd.Text, out str_bcs);
 
             string SQLSTR = " EXEC SP_PROC_NEW_STOCK_JEONG_SEL_02   '@I_PLANT' , '@I_SLOC' , '@I_BCS'   ";
             SQLSTR = SQLSTR.Replace("@I_PLANT", SqlText(Login.Plant));
             SQLSTR = SQLSTR.Replace("@I_SLOC", SqlText(H_SLOC));
-            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(sales_line));
+            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(str_bcs));
 
             DataTable dataTable = SqlHelper.ExecuteDataTable(SQLSTR);
 

@@ -310,13 +310,13 @@ namespace SELLETOR
 		{
 
 			BARCODE_MAKE clsbmk = new BARCODE_MAKE();
-			string hap,str1;
-			clsbmk.DECODER(edt_bcs.Text.ToString().Trim(), out hap,out str1);	
+			string B_TYPE, SUCCESS_YN;
+			clsbmk.DECODER(edt_bcs.Text.ToString().Trim(), out B_TYPE, out SUCCESS_YN);	
 				
 			
-			// DECODER returns "Y" in str1 only when it accepts the label. Only then are the B_
+			// DECODER returns "Y" in SUCCESS_YN only when it accepts the label. Only then are the B_
 			// parts valid for building the lookup key.
-			if(str1 == "Y")
+			if(SUCCESS_YN == "Y")
 			{		
 				// The lookup key is plant, part code, date and serial joined in that order. The
 				// procedure expects this exact concatenation.

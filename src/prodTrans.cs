@@ -85,10 +85,10 @@ namespace SELLETOR
         {
             if (e.KeyCode == Keys.Return)
             {
-                string retVal, Fms;
-                BARCODE.DECODER(dep_no.Text, out retVal, out Fms);
+                string retVal, SUCCESS_YN;
+                BARCODE.DECODER(dep_no.Text, out retVal, out SUCCESS_YN);
                 // A result other than "Y" leaves retVal holding the message that is shown instead.
-                if (Fms == "Y")
+                if (SUCCESS_YN == "Y")
                 {
                     string dep_part_cd = "";
                     // The lookup key is plant, part code, date and BCS, each trimmed and
