@@ -151,7 +151,7 @@ namespace SELLETOR
 
                         BCS = barcode.B_PLNT + barcode.B_PARTCD + barcode.B_DATE + barcode.B_BCS;
 
-                        if (barcode.B_PARTCD.ToString().Trim() != edt_partcd.Text)
+                        if (barcode.B_PARTCD.Trim() != edt_partcd.Text)
                         {
 
                             MessageBox.Show("재고조사 품번과 리딩된 바코드는 다른 품번입니다.");
@@ -192,7 +192,7 @@ namespace SELLETOR
             SQL = SQL.Replace("@I_SLOC", SqlText(H_SLOC));
             SQL = SQL.Replace("@I_LINE", SqlText(S_LINE.Text));
             SQL = SQL.Replace("@I_MVTYPE", SqlText(MVTYPE));
-            SQL = SQL.Replace("@I_BCS", SqlText(BCS.ToString().Trim()));
+            SQL = SQL.Replace("@I_BCS", SqlText(BCS.Trim()));
             SQL = SQL.Replace("@I_QTY", SqlText(edt_qty.Text));
             SQL = SQL.Replace("@I_USDID", SqlText(Login.LoginId));
             SQL = SQL.Replace("@I_USDNM", SqlText(Login.LoginName));
@@ -234,7 +234,7 @@ namespace SELLETOR
 
                     BCS = barcode.B_PLNT + barcode.B_PARTCD + barcode.B_DATE + barcode.B_BCS;
 
-                    if (barcode.B_PARTCD.ToString().Trim()    != edt_partcd.Text)
+                    if (barcode.B_PARTCD.Trim()    != edt_partcd.Text)
                     {
                         MessageBox.Show("재고조사 품번과 리딩된 바코드는 다른 품번입니다.");
                         return;
@@ -269,7 +269,7 @@ namespace SELLETOR
             SQL = SQL.Replace("@I_SLOC", SqlText(H_SLOC));
             SQL = SQL.Replace("@I_LINE", SqlText(S_LINE.Text));
             SQL = SQL.Replace("@I_MVTYPE", SqlText(MVTYPE));
-            SQL = SQL.Replace("@I_BCS", SqlText(BCS.ToString().Trim()));
+            SQL = SQL.Replace("@I_BCS", SqlText(BCS.Trim()));
             SQL = SQL.Replace("@I_QTY", SqlText(edt_qty.Text));
             SQL = SQL.Replace("@I_USDID", SqlText(Login.LoginId));
             SQL = SQL.Replace("@I_USDNM", SqlText(Login.LoginName));
@@ -314,7 +314,7 @@ namespace SELLETOR
 
                         BCS = barcode.B_PLNT + barcode.B_PARTCD + barcode.B_DATE + barcode.B_BCS;
 
-                        if (barcode.B_PARTCD.ToString().Trim() != edt_partcd.Text)
+                        if (barcode.B_PARTCD.Trim() != edt_partcd.Text)
                         {
                             MessageBox.Show("재고조사 품번과 리딩된 바코드는 다른 품번입니다.");
                             return;

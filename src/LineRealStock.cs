@@ -450,7 +450,7 @@ namespace SELLETOR
                         string BCS = BARCODE.B_PLNT + BARCODE.B_PARTCD + BARCODE.B_DATE + BARCODE.B_BCS;
                         // The decoded part is trimmed but the screen's part code is not, so the
                         // part code must be set without padding or every scan is refused.
-                        if (BARCODE.B_PARTCD.ToString().Trim() != edt_partcd.Text)
+                        if (BARCODE.B_PARTCD.Trim() != edt_partcd.Text)
                         {
                             MessageBox.Show("재고조사 품번과 리딩된 바코드는 다른 품번입니다.");
                             return ;
@@ -498,7 +498,7 @@ namespace SELLETOR
             SQLSTR = SQLSTR.Replace("@I_SLOC", SqlText(H_SLOC));
             SQLSTR = SQLSTR.Replace("@I_LINE", SqlText(S_LINE.Text));
             SQLSTR = SQLSTR.Replace("@I_MVTYPE", SqlText(MVTYPE));
-            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(BCS.ToString().Trim()));
+            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(BCS.Trim()));
             // The quantity is sent exactly as typed. No numeric check is done here.
             SQLSTR = SQLSTR.Replace("@I_QTY", SqlText(edt_qty.Text));
             SQLSTR = SQLSTR.Replace("@I_USDID", SqlText(Login.LoginId));
@@ -544,7 +544,7 @@ namespace SELLETOR
 
 
                 string BCS = BARCODE.B_PLNT + BARCODE.B_PARTCD + BARCODE.B_DATE + BARCODE.B_BCS;
-                if (BARCODE.B_PARTCD.ToString().Trim() != edt_partcd.Text)
+                if (BARCODE.B_PARTCD.Trim() != edt_partcd.Text)
                 {
                     MessageBox.Show("재고조사 품번과 리딩된 바코드는 다른 품번입니다.");
                     return;
@@ -584,7 +584,7 @@ namespace SELLETOR
             SQLSTR = SQLSTR.Replace("@I_SLOC", SqlText(H_SLOC));
             SQLSTR = SQLSTR.Replace("@I_LINE", SqlText(S_LINE.Text));
             SQLSTR = SQLSTR.Replace("@I_MVTYPE", SqlText(MVTYPE));
-            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(BCS.ToString().Trim()));
+            SQLSTR = SQLSTR.Replace("@I_BCS", SqlText(BCS.Trim()));
             SQLSTR = SQLSTR.Replace("@I_QTY", SqlText(edt_qty.Text));
             SQLSTR = SQLSTR.Replace("@I_USDID", SqlText(Login.LoginId));
             SQLSTR = SQLSTR.Replace("@I_USDNM", SqlText(Login.LoginName));
@@ -631,7 +631,7 @@ namespace SELLETOR
                     
                     string BCS = BARCODE.B_PLNT + BARCODE.B_PARTCD + BARCODE.B_DATE + BARCODE.B_BCS;
                     MessageBox.Show("11");
-                    if (BARCODE.B_PARTCD.ToString().Trim() != edt_partcd.Text)
+                    if (BARCODE.B_PARTCD.Trim() != edt_partcd.Text)
                     {
                         MessageBox.Show("재고조사 품번과 리딩된 바코드는 다른 품번입니다.");
 

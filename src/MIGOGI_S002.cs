@@ -52,9 +52,9 @@ namespace SELLETOR
             sqlstring += " LEFT JOIN PLNT_TBL B (NOLOCK)  ON A.T_PACK_PLNT=B.PLNT_CD ";
             sqlstring += " LEFT JOIN SLOC_TBL C (NOLOCK)  ON A.T_PACK_PLNT=C.SLOC_PLNT AND A.T_PACK_SLOCCD=C.SLOC_CD ";
             sqlstring += " WHERE T_PACK_OD_NO='@PONO' ";
-            // PONO must be set before the form loads, because ToString is called on it before
+            // PONO must be set before the form loads, because Trim is called on it before
             // SqlQuote sees it.
-            sqlstring = sqlstring.Replace("@PONO", SqlQuote(c_pono.ToString().Trim()));
+            sqlstring = sqlstring.Replace("@PONO", SqlQuote(c_pono.Trim()));
             DataTable dt = SqlHelper.ExecuteDataTable(sqlstring);
             if (dt.Rows.Count > 0)
             {
@@ -74,7 +74,7 @@ namespace SELLETOR
             // Lists only lines still short of or over their order quantity. A missing pack
             // quantity counts as 0.
             sqlstring += " AND      ME2N_ORDER_QTY <> ISNULL(ME2N_PACK_QTY ,0) ";
-            sqlstring = sqlstring.Replace("@PONO", SqlQuote(c_pono.ToString().Trim()));
+            sqlstring = sqlstring.Replace("@PONO", SqlQuote(c_pono.Trim()));
 
             DataTable dt1 = SqlHelper.ExecuteDataTable(sqlstring);
             // Any unfinished line sets CHECK to "NO" and clears ODNO.
@@ -87,7 +87,7 @@ namespace SELLETOR
             else
             {
                 CHECK = "YES";
-                ODNO = c_pono.ToString().Trim();
+                ODNO = c_pono.Trim();
                 remark5.Text = "전기or배치처리가능";
             }
 
@@ -174,7 +174,7 @@ namespace SELLETOR
                 sqlstring += " '@SAP_DOC_DT' ,'@SAP_QTY' ";
                 sqlstring = sqlstring.Replace("@PONO", SqlQuote(drr["T_PACK_OD_NO"].ToString().Trim()));
                 sqlstring = sqlstring.Replace("@POSEQ", SqlQuote(drr["T_PACK_OD_SEQ"].ToString().Trim()));
-                sqlstring = sqlstring.Replace("@SAP_DOC_DT", SqlQuote(sindt.ToString().Trim()));
+                sqlstring = sqlstring.Replace("@SAP_DOC_DT", SqlQuote(sindt.Trim()));
                 sqlstring = sqlstring.Replace("@SAP_QTY", SqlQuote(drr["PKQTY"].ToString().Trim()));
                 SqlHelper.ExecuteDataTable(sqlstring);
            
@@ -189,7 +189,7 @@ namespace SELLETOR
                 sqlstring = sqlstring.Replace("@INDT", SqlQuote(sindt.Trim()));
                 sqlstring = sqlstring.Replace("@PO", SqlQuote(spo.Trim()));
                 sqlstring = sqlstring.Replace("@PLNT", SqlQuote(principal.Trim()));
-                sqlstring = sqlstring.Replace("@I_PACK_MOVTCD", "351".Trim());
+                sqlstring = sqlstring.Replace("@I_PACK_MOVTCD", "351");
                 sqlstring = sqlstring.Replace("@I_PACK_SAP_DT", SqlQuote(sindt.Trim()));
 
                 DataTable dt_3 = SqlHelper.ExecuteDataTable(sqlstring);

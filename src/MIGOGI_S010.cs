@@ -199,7 +199,7 @@ namespace SELLETOR
                     clBC.DECODER(pack_no.Text ,out strPONO,out strStatus);
                     if (strStatus == "Y")
                     {
-                        if (clBC.B_TYPE.ToString().Trim() != "B")
+                        if (clBC.B_TYPE.Trim() != "B")
                         {
                             MessageBox.Show("포장바코드가 아닙니다.!!");
                             return;
@@ -212,7 +212,7 @@ namespace SELLETOR
                     }
                     else
                     {
-                        MessageBox.Show(strPONO.ToString().Trim());
+                        MessageBox.Show(strPONO.Trim());
                         return;
                     }
                 }

@@ -319,7 +319,7 @@ namespace SELLETOR
                 DataTable dt = SqlHelper.ExecuteDataTableSP(sql,
                     new SqlParameter("@IPADD", ""),
                     new SqlParameter("@PARTCD", partcd.Text),
-                    new SqlParameter("@MVT", MVT.ToString().Trim()),
+                    new SqlParameter("@MVT", MVT),
                     new SqlParameter("@PLNT", Login.Plant ?? ""));
 
                 if (dt.Rows.Count > 0)
@@ -360,7 +360,7 @@ namespace SELLETOR
             SqlParameter[] parameters = new SqlParameter[]
             {
                 new SqlParameter("@I_BCS", bcs.Trim()),
-                new SqlParameter("@MVT", MVT.ToString().Trim()),
+                new SqlParameter("@MVT", MVT),
                 new SqlParameter("@PLNT", Login.Plant ?? "")
             };
 

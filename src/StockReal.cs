@@ -137,7 +137,7 @@ namespace SELLETOR
 			// Labels longer than 12 characters are decoded as full labels and looked up with
 			// BCS_Search. Shorter input is treated as a part code and looked up with
 			// BCS_PART_Search. Each path uses its own refresh endpoint.
-			if(edt_bcs.Text.ToString().Trim().Length > 12)
+			if(edt_bcs.Text.Trim().Length > 12)
 			{
 				   
 				string p_url = Program.SAP2StockUrl + "SAP_SEARCH";
@@ -212,7 +212,7 @@ namespace SELLETOR
 			string str_bcs;
 			CHECK_LINE clsCheck_LINE = new CHECK_LINE();			
 			// DE_LINE may leave str_bcs null, and null is sent as an empty string.
-			clsCheck_LINE.DE_LINE(edt_bcs.Text.ToString().Trim() , out str_bcs);	
+			clsCheck_LINE.DE_LINE(edt_bcs.Text.Trim() , out str_bcs);	
 
 
 			string cmd01 = " EXEC SP_PROC_NEW_STOCK_JEONG_SEL_02   @I_PLANT, @I_SLOC  , @I_BCS   ";	
@@ -311,7 +311,7 @@ namespace SELLETOR
 
 			BARCODE_MAKE clsbmk = new BARCODE_MAKE();
 			string B_TYPE, SUCCESS_YN;
-			clsbmk.DECODER(edt_bcs.Text.ToString().Trim(), out B_TYPE, out SUCCESS_YN);	
+			clsbmk.DECODER(edt_bcs.Text.Trim(), out B_TYPE, out SUCCESS_YN);	
 				
 			
 			// DECODER returns "Y" in SUCCESS_YN only when it accepts the label. Only then are the B_

@@ -93,12 +93,12 @@ namespace SELLETOR
                     string dep_part_cd = "";
                     // The lookup key is plant, part code, date and BCS, each trimmed and
                     // upper-cased, joined with no separator.
-                    dep_part_cd = this.BARCODE.B_PLNT.ToString().Trim().ToUpper()
-                                + this.BARCODE.B_PARTCD.ToString().Trim().ToUpper()
-                                + this.BARCODE.B_DATE.ToString().Trim().ToUpper()
-                                + this.BARCODE.B_BCS.ToString().Trim().ToUpper();
+                    dep_part_cd = this.BARCODE.B_PLNT.Trim().ToUpper()
+                                + this.BARCODE.B_PARTCD.Trim().ToUpper()
+                                + this.BARCODE.B_DATE.Trim().ToUpper()
+                                + this.BARCODE.B_BCS.Trim().ToUpper();
 
-                    edt_pqty.Text = this.BARCODE.B_QTY.ToString().Trim();
+                    edt_pqty.Text = this.BARCODE.B_QTY.ToString();
 
                     string Sql;
                     Sql = "";
@@ -165,7 +165,7 @@ namespace SELLETOR
                 }
                 else
                 {
-                    MessageBox.Show(retVal.ToString().Trim());
+                    MessageBox.Show(retVal.Trim());
                 }
                 Mode = "";
             }

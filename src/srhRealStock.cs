@@ -88,8 +88,8 @@ namespace SELLETOR
             {
                 //화물 수량 출력
                 int selectIdx = listBcs.SelectedIndices[0];
-                edt_s_qty.Text = listBcs.Items[selectIdx].SubItems[4].Text.ToString();
-                edt_b_qty.Text = listBcs.Items[selectIdx].SubItems[5].Text.ToString();
+                edt_s_qty.Text = listBcs.Items[selectIdx].SubItems[4].Text;
+                edt_b_qty.Text = listBcs.Items[selectIdx].SubItems[5].Text;
             }
         }
 
@@ -108,8 +108,8 @@ namespace SELLETOR
                 return;
             }
 
-            strBCS = listBcs.Items[listBcs.SelectedIndices[0]].SubItems[1].Text.ToString();
-            strLINE = listBcs.Items[listBcs.SelectedIndices[0]].SubItems[2].Text.ToString();
+            strBCS = listBcs.Items[listBcs.SelectedIndices[0]].SubItems[1].Text;
+            strLINE = listBcs.Items[listBcs.SelectedIndices[0]].SubItems[2].Text;
 
 
             strSQL = " EXEC  SP_PROC_NEW_STOCK_JEONG_WRITE_IN_01 ";

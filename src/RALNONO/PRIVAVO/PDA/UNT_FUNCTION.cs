@@ -68,9 +68,9 @@ namespace RALNONO.PRIVAVO.PDA
                     // SND_SYNC is 0, so the synchronous flag is just SND_FILENAME, and the call
                     // blocks until the sound has finished.
                     if (!bSynch)
-                        flag = (int)(SND_FILENAME | SND_ASYNC);
+                        flag = SND_FILENAME | SND_ASYNC;
                     else
-                        flag = (int)(SND_FILENAME);
+                        flag = SND_FILENAME;
 
                     // Returns the native result, false when the sound could not be played.
                     return PlaySoundA(strSoundFile, IntPtr.Zero, flag);
@@ -81,9 +81,9 @@ namespace RALNONO.PRIVAVO.PDA
             {
                 int flag;
                 if (!bSynch)
-                    flag = (int)(SND_FILENAME | SND_ASYNC);
+                    flag = SND_FILENAME | SND_ASYNC;
                 else
-                    flag = (int)(SND_FILENAME);
+                    flag = SND_FILENAME;
 
                 return PlaySound(strSoundFile, IntPtr.Zero, flag);
             }
