@@ -131,7 +131,7 @@ namespace SELLETOR
             }
             string sindt = "";
             string spo = "";
-            string principal = "";
+            string splnt = "";
 
             string sqlstring = " EXEC SP_GDATE_BTN ";
             DataTable dt = SqlHelper.ExecuteDataTable(sqlstring);
@@ -181,14 +181,14 @@ namespace SELLETOR
             }
 
                 spo = dep_no.Text;
-                principal = Login.Plant;
+                splnt = Login.Plant;
 
                 // "@PO" is a prefix of other names, so any new placeholder that starts with "@PO"
                 // must be replaced before this one, or it will be cut apart.
                 sqlstring = " EXEC  SP_PROC_PACK_IN_01 '@INDT', '@PO' ,'@PLNT','@I_PACK_MOVTCD','@I_PACK_SAP_DT' ";
                 sqlstring = sqlstring.Replace("@INDT", SqlQuote(sindt.Trim()));
                 sqlstring = sqlstring.Replace("@PO", SqlQuote(spo.Trim()));
-                sqlstring = sqlstring.Replace("@PLNT", SqlQuote(principal.Trim()));
+                sqlstring = sqlstring.Replace("@PLNT", SqlQuote(splnt.Trim()));
                 sqlstring = sqlstring.Replace("@I_PACK_MOVTCD", "351");
                 sqlstring = sqlstring.Replace("@I_PACK_SAP_DT", SqlQuote(sindt.Trim()));
 
