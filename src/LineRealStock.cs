@@ -402,7 +402,7 @@ namespace SELLETOR
 
         private void stock_search()
         {
-            string result, str_bcs;
+            string str_bcs;
             BARCODE.CHECK_LINE LINE = new BARCODE.CHECK_LINE();
             LINE.DE_LINE(edt_partcd.Text, out str_bcs);
 

@@ -129,8 +129,7 @@ namespace SELLETOR
         {
             WebRequest request = WebRequest.Create(Url);
             request.Method = "POST";
-            String test = postDataStr;
-            byte[] byteArray = Encoding.UTF8.GetBytes(test);
+            byte[] byteArray = Encoding.UTF8.GetBytes(postDataStr);
             request.ContentType = "application/json";
             // ContentLength must be the UTF-8 byte count, not the string length; for example "é"
             // is 1 character but 2 bytes.

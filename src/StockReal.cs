@@ -416,15 +416,11 @@ namespace SELLETOR
 		/// <returns></returns>
 		public string HttpPost(string url, string param)
 		{            
-			string results = string.Empty;
- 
 			// ContentLength must equal the UTF-8 byte count, not the character count, or the
 			// request body is cut short or rejected.
 			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(param);
  
 			HttpWebRequest webRequest = WebRequest.Create(url) as HttpWebRequest;			
-			
-			System.Text.Encoding encoding = System.Text.Encoding.UTF8;			
 			
 			webRequest.Method = "POST";			
 			// Each call opens a new connection. The call is synchronous, so the screen waits until
@@ -443,8 +439,7 @@ namespace SELLETOR
 			Stream responseStream = response.GetResponseStream();
 			// The reply is decoded as UTF-8 so that the success text compares exactly.
 			StreamReader reader = new StreamReader(responseStream, System.Text.Encoding.GetEncoding("UTF-8"));
-			string message  = reader.ReadToEnd();
-			results = message;			
+			string results = reader.ReadToEnd();
 			
 			reader.Close();						
 			return results;

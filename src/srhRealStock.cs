@@ -63,8 +63,6 @@ namespace SELLETOR
 
         private void pcs_KeyDown(object sender, KeyEventArgs e)
         {
-            string pcs = "";
-
             if (e.KeyCode == Keys.Return) // Enter Key
             {
                 BARCODE.BARCODE_MAKE BARCODE = new BARCODE.BARCODE_MAKE();
@@ -73,9 +71,6 @@ namespace SELLETOR
 
         private void InQty_KeyDown(object sender, KeyEventArgs e)
         {
-            string persent = "";
-            string partcd = "";
-
             if (e.KeyCode == Keys.Return) // Enter Key
             {
                 BARCODE.BARCODE_MAKE BARCODE = new BARCODE.BARCODE_MAKE();
