@@ -266,9 +266,9 @@ namespace SELLETOR
                 // Column 5 holds the barcode: column 0 is a zero-width blank and SEQ, supplier,
                 // lot and quantity take columns 1 to 4.
                 string bcs = ModuleSet.getSelValue(listBcs, 5);
-                MatInSrhDetailBCS f_s002_s = new MatInSrhDetailBCS(bcs);
-                f_s002_s.ShowDialog();
-                f_s002_s.Dispose();
+                MatInSrhDetailBCS frm = new MatInSrhDetailBCS(bcs);
+                frm.ShowDialog();
+                frm.Dispose();
             }
         }
         public void  srh()
