@@ -26,20 +26,13 @@ namespace SELLETOR
         {
             using (SqlConnection conn = new SqlConnection(connStr))
             {
-                try
+                conn.Open();
+                using (SqlCommand cmd = conn.CreateCommand())
                 {
-                    conn.Open();
-                    using (SqlCommand cmd = conn.CreateCommand())
-                    {
-                        cmd.CommandText = sql;
-                        cmd.ExecuteNonQuery();
+                    cmd.CommandText = sql;
+                    cmd.ExecuteNonQuery();
 
-                        cmd.Parameters.Clear();
-                    }
-                }
-                catch
-                {
-                    throw;
+                    cmd.Parameters.Clear();
                 }
             }
         }
